@@ -137,6 +137,7 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
         }
         try
         {
+            InitShare();
         }
         catch (Exception e)
         {
@@ -324,6 +325,22 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
         // The list starts empty each time. Every dispatch method treats a count of 0 as "no ads",
         // 1 as "single network" and 2 or more as "choose among networks".
         adsList.Clear();
+
+        if (HasFieldValue("TjAppKey") && GetFieldValue("TjAppKey") != string.Empty)
+        {
+            TjapAds _tjapAds = new TjapAds();
+            _tjapAds.Init(new string[] { GetFieldValue("TjAppKey") });
+            adsList.Add(_tjapAds);
+            TJLog("初始化Tjap广告完成");
+        }
+        if (HasFieldValue("GdtAppId"))
+        {
+            GdtAds _gdtAds = new GdtAds();
+            _gdtAds.Init(new string[] { GetFieldValue("GdtAppId"), GetFieldValue("GdtBannerKey"),
+                                        GetFieldValue("GdtInsertKey"), GetFieldValue("GdtNativeKey"), GetFieldValue("GdtSplashKey") });
+            adsList.Add(_gdtAds);
+            TJLog("初始化广点通广告完成");
+        }
     }
 
     private void InitPay()
