@@ -499,10 +499,12 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
     protected void ShowAwake(Action<bool> act = null)
     {
         TJLog("展示 唤醒 广告");
+        // Splash callbacks are routed through curIncentIndex, so it points at the GdtAds shown.
         for (int i = 0; i < adsList.Count; i++)
         {
             if (adsList[i] is GdtAds)
             {
+                curIncentIndex = i;
                 adsList[i].ShowAwake(act);
             }
         }
@@ -673,6 +675,7 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
                 }
                 else
                 {
+                    int _lastBannerIndex = curBannerIndex;
                     // float.Parse throws on text that is not a number. The value is the share for
                     // the non-GdtAds network. Random.Range(0f, 1f) includes both ends, so a rate
                     // of 0.3 gives about 30% to the other network and 70% to GdtAds.
@@ -693,6 +696,9 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
                     {
                         curBannerIndex = _gdtIndex;
                     }
+                    // As above, the previous banner is closed when a different network is picked.
+                    if (_lastBannerIndex != -1 && _lastBannerIndex != curBannerIndex)
+                        adsList[_lastBannerIndex].CloseBanner();
                 }
                 adsList[curBannerIndex].ShowBanner(act);
             }
@@ -790,10 +796,11 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
     {   
         if (IsInsertReady())
         {
-            // One ready network is shown directly, without updating curInsertIndex or the turn
-            // index.
+            // One ready network is shown directly, without updating the turn index; curInsertIndex
+            // points at it, so its callback reaches it.
             if (insertReadyList.Count == 1)
             {
+                curInsertIndex = insertReadyList[0];
                 adsList[insertReadyList[0]].ShowInsert(act);
             }
             else if (insertReadyList.Count >= 2)
@@ -852,6 +859,7 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
         {
             if (incentInsertReadyList.Count == 1)
             {
+                curIncentInsertIndex = incentInsertReadyList[0];
                 adsList[incentInsertReadyList[0]].ShowIncentInsert(act);
             }
             else if (incentInsertReadyList.Count >= 2)
@@ -950,6 +958,7 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
         {
             if (incentReadyList.Count == 1)
             {
+                curIncentIndex = incentReadyList[0];
                 adsList[incentReadyList[0]].ShowIncent(act);
             }
             else if (incentReadyList.Count >= 2)

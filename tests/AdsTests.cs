@@ -107,6 +107,15 @@ public class AdsTests : JavaSideTest
     public void TwoNetworksTakeTurnsWithoutAShareAndFollowTheShare()
     {
         UseTwoNetworks();
+        var _results = new List<string>();
+        sdk.ShowInsert(shown => _results.Add("Insert" + shown));
+        sdk.ShowIncentInsert(shown => _results.Add("IncentInsert" + shown));
+        sdk.ShowAwake(shown => _results.Add("Awake" + shown));
+        Send("OnADCallBack", "InsertSuccess");
+        Send("OnADCallBack", "IncentInsertSuccess");
+        Send("OnADCallBack", "SplashSuccess");
+        sdk.ShowIncent(shown => _results.Add("Incent" + shown));
+        Send("OnADCallBack", "IncentSuccess");
         Send("OnRecieveLog", "initSuccess");
         bool _shown = false;
         sdk.ShowBanner();
@@ -120,6 +129,7 @@ public class AdsTests : JavaSideTest
         sdk.ShowInsert();
         sdk.ShowInsert();
 
+        Assert.Equal(new[] { "InsertTrue", "IncentInsertTrue", "AwakeTrue", "IncentTrue" }, _results);
         Assert.True(_shown);
         Assert.Equal(2, _turns.Count);
         Assert.NotEqual(_turns[0], _turns[1]);
