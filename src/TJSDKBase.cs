@@ -297,9 +297,8 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
 
     private void InitShare()
     {
-        string _UMEang_Appkey = GetFieldValue("UMENG_APPKEY");
-        string _weixin_Appkey = GetFieldValue("WeixinKey");
-        _weixin_Appkey = GetFieldValue("WeixinKey");//微信AppId
+        string _Umeng_appkey = GetFieldValue("UMENG_APPKEY");
+        string _weixin_Appkey = GetFieldValue("WeixinKey");//微信AppId
         string _weixin_AppSecret = GetFieldValue("WeixinSecret");//微信AppSecret
         string _qq_appkey = GetFieldValue("QqKey");//QQAppId
         string _qq_AppSecret = GetFieldValue("QqSecret");//QQAppKey
@@ -309,11 +308,11 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
         sharePath = GetFieldValue("SharePath");
         // Sharing is created only when UMENG_APPKEY exists. hasShare reflects this, and the Share
         // and SetShare methods below call share without a null check.
-        if (_UMEang_Appkey != null)
+        if (_Umeng_appkey != null)
         {
             share = new UMShareAndroid();
             share.Init(new string[] {
-                _UMEang_Appkey, _weixin_Appkey, _weixin_AppSecret,
+                _Umeng_appkey, _weixin_Appkey, _weixin_AppSecret,
 				_qq_appkey, _qq_AppSecret, _xinlang_weibo_appkey,_xinlang_weibo_appSecret});
 
             TJLog("初始化分享完成");
