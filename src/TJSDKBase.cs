@@ -285,13 +285,12 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
         if (_Umeng_appkey != null || _talkingData_appkey != null || _ReYun_appkey != null)
         {
             analyze = new TJAnalyze();
-            analyze.Init(new string[] { "jiuyou", _Umeng_appkey, _talkingData_appkey, 
+            analyze.Init(new string[] { SDKData.ChannelId, _Umeng_appkey, _talkingData_appkey, 
                                         _ReYun_appkey});
             TJLog("初始化统计完成");
         }
 
-        BelviNia.Bugly.Bugly b = new BelviNia.Bugly.Bugly();
-        b.Init("YOUR_BUGLY_APP_ID");
+        new BelviNia.Bugly.Bugly().Init(SDKData.BuglyAppID);
 
     }
 
