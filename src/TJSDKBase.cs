@@ -550,7 +550,6 @@ public class TJSDKBase : BelviNia.Tools.TJMonoLogger
 
     protected void OnADLocCallBack(string result)
     {
-        bool _can_show_warning = GetAdLocState() == AdLocation.AdLocState.UnInit;
         if (adLocation != null)
             adLocation.OnADLocCallBack(result);
     }
